@@ -1,0 +1,26 @@
+using UnityEngine;
+
+[System.Serializable]
+public class scoring : MonoBehaviour
+{
+    public UnityEngine.UI.Text score1;
+    public int myScore;
+    public int myCurScore = 500;
+    public GameObject scoreobject;
+    public virtual void  Update()
+    {
+        // The shown score climbs 10 per frame toward myCurScore, so a +100 takes ten frames.
+        if ((myScore < myCurScore))
+            myScore += 10;
+        if (Input.GetKeyDown("b"))
+        {
+            myCurScore += (100);
+        }
+        if (Input.GetButtonUp("Tembak"))
+        {
+            myCurScore += (100);
+        }
+
+    }
+
+}
