@@ -12,6 +12,7 @@ public class scoring : MonoBehaviour
         // The shown score climbs 10 per frame toward myCurScore, so a +100 takes ten frames.
         if ((myScore < myCurScore))
             myScore += 10;
+        score1.text = string.Empty + myScore;
         if (Input.GetKeyDown("b"))
         {
             myCurScore += (100);

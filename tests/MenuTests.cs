@@ -6,7 +6,8 @@ using Xunit;
 // The engine is static: one test at a time, each from its level anew.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
-public class MenuTests
+/// <summary>Runs the example's levels and input lines as a user does.</summary>
+static class Play
 {
     internal static void Load(string level)
     {
@@ -14,10 +15,26 @@ public class MenuTests
         Engine.Start(level);
     }
 
+    /// <summary>Runs the lines; the log then holds only what they printed.</summary>
+    internal static void Do(params string[] lines)
+    {
+        Engine.Lines.Clear();
+        foreach (string line in lines)
+            Program.Command(line);
+    }
+
+    internal static int Logged(string text) => Engine.Lines.Count(l => l.Substring(l.IndexOf(' ') + 1).StartsWith(text));
+
+    internal static Transform Find(string name) => GameObject.Find(name).transform;
+}
+
+public class MenuTests
+{
+
     [Fact]
     public void OpeningLoadsPrologAfterFiveSeconds()
     {
-        Load("opening");
+        Play.Load("opening");
         Program.Command("wait 4.9");
         Assert.Equal("opening", Engine.Level);
         Program.Command("wait 0.2");
@@ -28,7 +45,7 @@ public class MenuTests
     [Fact]
     public void TypewriterTypesItsLinesAndWriteTextStartsOver()
     {
-        Load("prolog");
+        Play.Load("prolog");
         Text text = GameObject.Find("prolog").GetComponent<Text>();
         Program.Command("wait 1");
         Assert.Equal("Prolog\nMus", text.text);
@@ -41,7 +58,7 @@ public class MenuTests
     [Fact]
     public void CountdownSwapsPanelsAndLoadsNextLevelOnlyWhenSet()
     {
-        Load("prolog");
+        Play.Load("prolog");
         var typewriter = GameObject.Find("prolog").GetComponent<TypewriterText>();
         typewriter.nextlevell = false;
         Program.Command("wait 4.9");
@@ -52,7 +69,7 @@ public class MenuTests
         Assert.True(typewriter.proloselanjutnya.activeSelf);
         Assert.Equal("prolog", Engine.Level);
 
-        Load("prolog");
+        Play.Load("prolog");
         Program.Command("wait 5.1");
         Assert.Equal("intro", Engine.Level);
     }
@@ -60,7 +77,7 @@ public class MenuTests
     [Fact]
     public void IntroDrawsItsWindowThenLoadsLevel1()
     {
-        Load("intro");
+        Play.Load("intro");
         string penjelasan = GameObject.Find("intro").GetComponent<IntroWindow>().penjelasan;
         Program.Command("wait 2.9");
         Assert.Equal(new[] { "Window  Game Demo . Example Town 2013  " + Color.yellow, "TextArea " + penjelasan + "  " + Color.yellow }, GUI.drawn);
