@@ -93,5 +93,49 @@ public static class Levels
 
         GameObject score = Make("score");
         score.AddComponent<scoring>().score1 = score.AddComponent<Text>();
+
+        // The enemies' side.
+        GameObject[] skor = { Make("skor10", prefab: true), Make("skor50", prefab: true) };
+        foreach (GameObject pickup in skor)
+            pickup.AddComponent<UpwardMover>();
+        Transform larascore = Make("larascore", 0, 10, -15).transform;
+        Transform start = Make("start", -8, 2, 30).transform;
+        Transform[] end = { Make("end1", -8, 2, 26).transform, Make("end2", -14, 2, 26).transform };
+        var musuh1 = Body(Make("musuh1", -8, 2, 26, "musuh")).AddComponent<enemyrandomposisi>();
+        musuh1.hancur = hancur.transform;
+        musuh1.larascore = larascore;
+        musuh1.score = skor;
+        musuh1.ledakanpeluru = ledakan;
+        musuh1.ledakanpeluru1 = ledakan1;
+        musuh1.start = start;
+        musuh1.end = end;
+        var musuh2 = Body(Make("musuh2", 0, 2.83f, 26, "musuh")).AddComponent<RandomSpawnEnemy>();
+        musuh2.hancur = hancur.transform;
+        musuh2.larascore = larascore;
+        musuh2.score = skor;
+        musuh2.ledakanpeluru = ledakan;
+        musuh2.ledakanpeluru1 = ledakan1;
+        var musuh3 = Body(Make("musuh3", -4, 2, -8, "musuh")).AddComponent<AIyari>();
+        musuh3.hancur = hancur.transform;
+        musuh3.ledakanpeluru = ledakan;
+        musuh3.ledakanpeluru1 = ledakan1;
+        musuh3.start = start;
+        musuh3.end = end;
+
+        GameObject rapdool = Make("rapdool", prefab: true);
+        rapdool.AddComponent<DelayedDestroy>();
+        GameObject sasaran = Make("sasaran", 30, 0.84688f, 0);
+        sasaran.AddComponent<Collider>().size = new Vector3(4, 4, 1);
+        sasaran.AddComponent<RecycleTarget>().target = rapdool.transform;
+
+        GameObject pelurumusuh = Make("pelurumusuh", prefab: true);
+        pelurumusuh.AddComponent<Rigidbody>();
+        pelurumusuh.AddComponent<Collider>();
+        pelurumusuh.AddComponent<ExplodeOnPlayer>().ledakan = hancur.transform;
+        GameObject meriam = Make("meriam", 20, 2, 0);
+        meriam.AddComponent<LookAtTarget>().target = turret.transform;
+        var shooter = meriam.AddComponent<ShootAtTarget>();
+        shooter.prefabBullet = pelurumusuh.transform;
+        shooter.target = turret.transform;
     }
 }

@@ -23,7 +23,7 @@ static class Play
             Program.Command(line);
     }
 
-    internal static int Logged(string text) => Engine.Lines.Count(l => l.Substring(l.IndexOf(' ') + 1).StartsWith(text));
+    internal static int Logged(string text) => Engine.Lines.Count(l => l.Contains(text));
 
     internal static Transform Find(string name) => GameObject.Find(name).transform;
 }

@@ -87,6 +87,16 @@ public class PlayerTests
     }
 
     [Fact]
+    public void BulletThatHitsAnEnemyExplodesThereAndIsGone()
+    {
+        Play.Load("level1");
+        Play.Do("send turret tembak", "wait 1.5");
+        Assert.Equal(1, Play.Logged("Instantiate hancur(Clone) at (0.00, 2.00, 1"));
+        Assert.Equal(1, Play.Logged("Destroy peluru(Clone)"));
+        Assert.Null(GameObject.Find("peluru(Clone)"));
+    }
+
+    [Fact]
     public void BulletThatMissesIsRemovedEightSecondsLater()
     {
         Play.Load("level1");
