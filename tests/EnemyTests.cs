@@ -4,17 +4,23 @@ using Xunit;
 
 public class EnemyTests
 {
+    /// <summary>The turret shoots the enemy put in its lane: explosions, a pickup at larascore, ledakanpeluru1, a reset.</summary>
+    static void ShootDown(Transform enemy)
+    {
+        enemy.position = new Vector3(0, enemy.position.y, -5);
+        Play.Do("send turret tembak", "wait 0.5");
+        Assert.Equal(1, Play.Logged("(Clone) at (0.00, 10.00, -15.00)"));
+        Assert.Equal(2, Play.Logged("Instantiate hancur(Clone)"));
+        Assert.Equal(1, Play.Logged("PlayClipAtPoint ledakan1"));
+        Assert.InRange(enemy.position.z, 20, 30);
+    }
+
     [Fact]
     public void AdvancingEnemyResetsOnEachContactAndPastTheEnd()
     {
         Play.Load("level1");
         Transform musuh1 = Play.Find("musuh1");
-        musuh1.position = new Vector3(0, 2, -5);
-        Play.Do("send turret tembak", "wait 0.5");
-        Assert.Equal(1, Play.Logged("(Clone) at (0.00, 10.00, -15.00)"));
-        Assert.Equal(2, Play.Logged("Instantiate hancur(Clone)"));
-        Assert.Equal(1, Play.Logged("PlayClipAtPoint ledakan1"));
-        Assert.InRange(musuh1.position.z, 20, 30);
+        ShootDown(musuh1);
 
         float z = musuh1.position.z;
         Play.Do("wait 1");
@@ -38,11 +44,7 @@ public class EnemyTests
     {
         Play.Load("level1");
         Transform musuh2 = Play.Find("musuh2");
-        musuh2.position = new Vector3(0, 2.83f, -5);
-        Play.Do("send turret tembak", "wait 0.5");
-        Assert.Equal(1, Play.Logged("(Clone) at (0.00, 10.00, -15.00)"));
-        Assert.Equal(1, Play.Logged("PlayClipAtPoint ledakan1"));
-        Assert.InRange(musuh2.position.z, 20, 26);
+        ShootDown(musuh2);
 
         musuh2.position = new Vector3(0, 5, -27);
         Play.Do("wait 0.1");
@@ -124,13 +126,14 @@ public class EnemyTests
     public void PickupRisesAndIsRemovedThreeSecondsLater()
     {
         Play.Load("level1");
-        Play.Find("musuh1").position = new Vector3(0, 2, -5);
-        Play.Do("send turret tembak", "wait 1.3");
+        ShootDown(Play.Find("musuh1"));
         Transform pickup = Engine.Objects.Single(o => o.name.StartsWith("skor")).transform;
         float y = pickup.position.y;
         Play.Do("wait 1");
         Assert.Equal(y + 10, pickup.position.y, 1);
-        Play.Do("wait 1.8");
+        Play.Do("wait 1.6");
+        Assert.True(pickup);
+        Play.Do("wait 0.3");
         Assert.Equal(1, Play.Logged("Destroy skor"));
     }
 }
