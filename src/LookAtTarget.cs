@@ -9,7 +9,7 @@ public class LookAtTarget : MonoBehaviour
     public virtual void  Update()
     {
         // Within posisi units it stops turning and keeps its last rotation.
-        if ((Vector3.Distance(target.position, transform.position) >= posisi))
+        if (target && (Vector3.Distance(target.position, transform.position) >= posisi))
             lihat();
     }
 

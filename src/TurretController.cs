@@ -81,9 +81,9 @@ public class TurretController : MonoBehaviour
     }
     public virtual void  Getaran()
     {
-        // Vibrates only while kiri is set.
+        // Vibrates only while the vibration option is set.
         const bool x = true;
-        if ((kiri == x))
+        if ((vibration == x))
         {
             Handheld.Vibrate();//getaran : http:// answers.unity3d.com/questions/339930/what-is-up-with-handheldvibrate.html
         }

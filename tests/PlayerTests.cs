@@ -11,16 +11,17 @@ public class PlayerTests
         Transform turret = Play.Find("turret");
         Play.Do("send turret aktivekanan", "wait 0.5", "send turret aktivekanan1", "wait 0.5");
         Assert.Equal(90, turret.eulerAngles.y, 1);
+        turret.GetComponent<TurretController>().vibration = true;
         Play.Do("send turret tembak", "wait 1");
         Assert.Equal(1, Play.Logged("Instantiate peluru(Clone) at (0.00, 2.00, -15.00)"));
         Assert.Equal(1, Play.Logged("PlayClipAtPoint ledakan at (0.00, 2.00, -15.00)"));
         Assert.Equal(1, Play.Logged("Play turret"));
-        Assert.Equal(0, Play.Logged("Vibrate"));
+        Assert.Equal(1, Play.Logged("Vibrate"));
         Assert.Equal(20, Play.Find("peluru(Clone)").position.x, 1);
 
-        Play.Do("send turret aktivekiri", "wait 0.25", "send turret tembak", "send turret aktivekiri1", "wait 0.25");
+        Play.Do("send turret Vibrationn", "send turret aktivekiri", "wait 0.25", "send turret tembak", "send turret aktivekiri1", "wait 0.25");
         Assert.Equal(45, turret.eulerAngles.y, 1);
-        Assert.Equal(1, Play.Logged("Vibrate"));
+        Assert.Equal(0, Play.Logged("Vibrate"));
     }
 
     [Fact]
