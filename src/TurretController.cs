@@ -62,28 +62,23 @@ public class TurretController : MonoBehaviour
 
     public virtual void  kontrolkanan()
     {
-        const bool x = true;
         // Degrees per frame, not per second: speed 3 at 60 fps turns 180 degrees per second.
-        float y = 1 * speed;
-        if ((kanan == x))
+        if (kanan)
         {
-            transform.Rotate(0, y, 0);
+            transform.Rotate(0, speed, 0);
         }
     }
     public virtual void  kontrolkiri()
     {
-        const bool x = true;
-        float y = -1 * speed;
-        if ((kiri == x))
+        if (kiri)
         {
-            transform.Rotate(0, y, 0);
+            transform.Rotate(0, -speed, 0);
         }
     }
     public virtual void  Getaran()
     {
         // Vibrates only while the vibration option is set.
-        const bool x = true;
-        if ((vibration == x))
+        if (vibration)
         {
             Handheld.Vibrate();//getaran : http:// answers.unity3d.com/questions/339930/what-is-up-with-handheldvibrate.html
         }
