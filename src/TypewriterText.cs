@@ -31,12 +31,9 @@ public class TypewriterText : MonoBehaviour
     /// </summary>
     public virtual IEnumerator Start()
     {
-        int i = 0;
-        string[] text = (textlain);
-        for (int i1 = 0, text_length = text.Length; i1 < text_length; i1++) {
-            string s = text[i1];
+        foreach (string s in textlain)
+        {
             judul += "\n" + s;
-            i++;
         }
 		
         while (true)
@@ -51,19 +48,16 @@ public class TypewriterText : MonoBehaviour
     }
     public virtual void  Update()
     {
-        
-        const bool x = true;
-       
         // Once gamelimit is at or below zero, this triggers every frame and repeats the panel
         // swap.
         if ((gamelimit <= 0))
             hancurtext = true;
-        if ((hancurtext == x))
+        if (hancurtext)
         {
             prologsumber.SetActive(false);
             proloselanjutnya.SetActive( true);
             hancurtext = false;
-            if ((nextlevell == x))
+            if (nextlevell)
             {
                 Application.LoadLevel(nextlevel);
                 proloselanjutnya.SetActive( false);
