@@ -13,20 +13,16 @@ public class RandomSpawnEnemy : MonoBehaviour
     public AudioClip ledakanpeluru1;
     public virtual void  Update()
     {
-        int posisiacak;
-        float posisirandom;
         // x is re-rolled in -25..24, because the int range excludes 25, and y is set to 2.83. z is
         // not changed here.
         if ((transform.position.z <= -26))
         {
-            posisiacak = Random.Range(-25, 25);
             Vector3 posisi = transform.position;
-            posisi.x = posisiacak;
+            posisi.x = Random.Range(-25, 25);
             transform.position = posisi;
             // Both bounds are equal, so this always returns 2.83.
-            posisirandom = Random.Range(2.83f, 2.83f);
             posisi = transform.position;
-            posisi.y = posisirandom;
+            posisi.y = Random.Range(2.83f, 2.83f);
             transform.position = posisi;
         }
         // Local-space move, so the direction follows the object's rotation.
@@ -35,27 +31,20 @@ public class RandomSpawnEnemy : MonoBehaviour
     public virtual void  OnTriggerEnter(Collider other)
     {
 
-        int posisiacak;
-        int posisirandom;
-        float posisiacak1;
-        int posisirandom1;
         Vector3 posisi;
         // Fortress hit: explosion at the contact point, then a move to z = 26 with x in -25..24
         // and y 2.83. The sound plays at the new spot.
         if ((other.gameObject.tag == "benteng"))
         { //your object that collides with
             Instantiate(hancur, transform.position, transform.rotation);
-            posisiacak = 26;
             posisi = transform.position;
-            posisi.z = posisiacak;
+            posisi.z = 26;
             transform.position = posisi;
-            posisirandom = Random.Range(-25, 25);
             posisi = transform.position;
-            posisi.x = posisirandom;
+            posisi.x = Random.Range(-25, 25);
             transform.position = posisi;
-            posisiacak1 = Random.Range(2.83f, 2.83f);
             posisi = transform.position;
-            posisi.y = posisiacak1;
+            posisi.y = Random.Range(2.83f, 2.83f);
             transform.position = posisi;
             AudioSource.PlayClipAtPoint(ledakanpeluru, transform.position);
             GetComponent<AudioSource>().Play();
@@ -65,17 +54,14 @@ public class RandomSpawnEnemy : MonoBehaviour
              // A bullet hit also drops a random pickup at larascore. score must not be empty.
              Instantiate(score[(Random.Range(0,score.Length))], larascore.position, larascore.rotation );
             Instantiate(hancur, transform.position, transform.rotation);
-            posisiacak1 = 26;
             posisi = transform.position;
-            posisi.z = posisiacak1;
+            posisi.z = 26;
             transform.position = posisi;
-            posisirandom1 = Random.Range(-25, 25);
             posisi = transform.position;
-            posisi.x = posisirandom1;
+            posisi.x = Random.Range(-25, 25);
             transform.position = posisi;
-            var posisirandom2 = Random.Range(2.83f, 2.83f);
             posisi = transform.position;
-            posisi.y = posisirandom2;
+            posisi.y = Random.Range(2.83f, 2.83f);
             transform.position = posisi;
             AudioSource.PlayClipAtPoint(ledakanpeluru1, transform.position);
             GetComponent<AudioSource>().Play();

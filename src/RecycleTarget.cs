@@ -8,23 +8,18 @@ public class RecycleTarget : MonoBehaviour
     {
         // Re-rolled every frame, so speed jumps between 12 and 15.
         var randomspeed = Random.Range(12, 16);
-        float posisiacak;
-        int posisirandom;
         // Past z = 82.42919 the object wraps to z = -100.1 with x in -60..59.
         if ((transform.position.z >= 82.42919f))
         {
-            posisiacak = -100.1f;
             Vector3 posisi = transform.position;
-            posisi.z = posisiacak;
+            posisi.z = -100.1f;
             transform.position = posisi;
-            posisirandom = Random.Range(-60, 60);
             posisi = transform.position;
-            posisi.x = posisirandom;
+            posisi.x = Random.Range(-60, 60);
             transform.position = posisi;
             // The range is only 0.00001 wide, so y is effectively fixed near 0.84688.
-            var posisirandom1 = Random.Range(0.84688f, 0.84689f);
             posisi = transform.position;
-            posisi.y = posisirandom1;
+            posisi.y = Random.Range(0.84688f, 0.84689f);
             transform.position = posisi;
         }
         transform.Translate(Vector3.forward * randomspeed * Time.deltaTime);
@@ -45,17 +40,14 @@ public class RecycleTarget : MonoBehaviour
     }
     public virtual void  resetposisi()
     {
-        var posisiacak = -100.1f;
         Vector3 posisi = transform.position;
-        posisi.z = posisiacak;
+        posisi.z = -100.1f;
         transform.position = posisi;
-        var posisirandom = Random.Range(-60, 60);
         posisi = transform.position;
-        posisi.x = posisirandom;
+        posisi.x = Random.Range(-60, 60);
         transform.position = posisi;
-        var posisirandom1 = Random.Range(0.84688f, 0.84689f);
         posisi = transform.position;
-        posisi.y = posisirandom1;
+        posisi.y = Random.Range(0.84688f, 0.84689f);
         transform.position = posisi;
     }
 }
