@@ -15,8 +15,7 @@ public class ShootAtTarget : MonoBehaviour
 	 	// Fires only during odd whole seconds. savedTime allows one shot in each, so one shot
 	 	// every two seconds.
 	 	int seconds = (int) Time.time;
-		int musuh = seconds%2;
-		if(musuh!=0)
+		if(seconds%2!=0)
 		{
         	shoot(seconds);
 		
