@@ -18,7 +18,6 @@ public class HorizontalTurner : MonoBehaviour
     public AudioClip ledakanpeluru;
     public virtual void  Update()
     {
-        CharacterController controller = (CharacterController)GetComponent(typeof(CharacterController));
         kontrol();
     }
     public virtual void  kontrol()

@@ -86,8 +86,6 @@ namespace UnityEngine
 
         public T GetComponent<T>() where T : Component => gameObject.GetComponent<T>();
 
-        public Component GetComponent(Type type) => gameObject.components.FirstOrDefault(type.IsInstanceOfType);
-
         internal Component CopyTo(GameObject to)
         {
             var c = (Component)MemberwiseClone();
